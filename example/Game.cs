@@ -61,7 +61,7 @@ public class Game {
         Mover.speed = 0.1f;
         Mover.jampplus = 0.01f;
         Mover.MovedObject = Mover.gameObject;
-        Mover.BoostButton = new GUITexture { name = "boost", pixelInset = new Rect(1080, 520, 200, 200) };
+        Mover.BoostButton = new GUITexture { pixelInset = new Rect(1080, 520, 200, 200) };
     }
 
     // One frame: Update on every script of every active object, then OnGUI twice, as Unity does
