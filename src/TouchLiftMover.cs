@@ -9,7 +9,7 @@ public float speedplus;
 public GUITexture BoostButton;
 public GameObject MovedObject;
 float JpTimer;
-float JmTimer;
+float JmTimer = 0.1f;
 
     void Update()
     {

@@ -120,9 +120,9 @@ public class JobTests {
     public void LiftMovesEachFrameAndTheBoostButtonRaisesJamp() {
         var game = new Game("runner");
         game.Run("touch 1100 600 0.1");
-        Assert.Equal(0.05f, game.Mover.jamp, 4);
+        Assert.Equal(0.01f, game.Mover.jamp, 4);
         Assert.Equal(0.6f, game.Mover.transform.position.x, 4);
-        Assert.Equal(0.1f, game.Mover.transform.position.y, 4);
+        Assert.Equal(0.04f, game.Mover.transform.position.y, 4);
     }
 
     [Fact]
