@@ -214,7 +214,7 @@ public class jeleRandom : MonoBehaviour {
                 
             }
         }
-        if (!menu) {
+        if (!menu & f > 0) {
             if (GUI.Button (new Rect (Screen.width - 100, 0, 100, 100), pause)) {
                 Time.timeScale = 0f;
                 

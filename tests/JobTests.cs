@@ -101,7 +101,7 @@ public class JobTests {
         var game = Round();
         PlayerPrefs.Save();
         game.Round.score2 = 5;
-        Assert.Contains("labels: [  5] [  0]\nbuttons: pause back\ntarget: none", game.Run("wait 62"));
+        Assert.Contains("labels: [  5] [  0]\nbuttons: back\ntarget: none", game.Run("wait 62"));
         Assert.Contains("labels: [ Ваш рекорд : 5]", game.Run("press back"));
         Assert.Equal((60, 0), (game.Round.f, game.Round.score2));
         var restart = Process.Start(new ProcessStartInfo("dotnet", typeof(Game).Assembly.Location) { RedirectStandardInput = true, RedirectStandardOutput = true });
