@@ -32,37 +32,32 @@ public float SpawnTimer = 5f;
 	
 	void GoS () {
 		if(chislo == 1){
-			GameObject name = name1;
 			Vector3 position = new Vector3 (10+SpawnX,0,0);
 			// The spawner jumps to each new piece, so pieces land 10 units apart: from x 0, spawns
 			// go to 10, 20, 30.
 			transform.position = position;
-			var clone1 = (GameObject)Instantiate (name,position,Quaternion.identity); 
+			Instantiate (name1,position,Quaternion.identity); 
 			
 		}
 		if(chislo == 2){
-			GameObject name = name2;
 			Vector3 position = new Vector3 (10+SpawnX,0,0);
 			transform.position = position;
-			var clone2 = (GameObject)Instantiate (name,position,Quaternion.identity); 
+			Instantiate (name2,position,Quaternion.identity); 
 		}
 		if(chislo == 3){
-			GameObject name = name3;
 			Vector3 position = new Vector3 (10+SpawnX,0,0);
 			transform.position = position;
-			var clone3 = (GameObject)Instantiate (name,position,Quaternion.identity); 
+			Instantiate (name3,position,Quaternion.identity); 
 		}
 		if(chislo == 4){
-			GameObject name = name4;
 			Vector3 position = new Vector3 (10+SpawnX,0,0);
 			transform.position = position;
-			var clone4 = (GameObject)Instantiate (name,position,Quaternion.identity);
+			Instantiate (name4,position,Quaternion.identity);
 		}
 		if(chislo == 5){
-			GameObject name = name5;
 			Vector3 position = new Vector3 (10+SpawnX,0,0);
 			transform.position = position;
-			var clone5 = (GameObject)Instantiate (name,position,Quaternion.identity); 
+			Instantiate (name5,position,Quaternion.identity); 
 		}	
 
     }
