@@ -18,8 +18,6 @@ public class time12 : MonoBehaviour {
 
             if (clicone)
             {
-                // Only the doubled value set on the next line is used, so 7 points become 14.
-                score1 = r.score2;
                 score1 = r.score2 * 2; 
                 r.score2 = score1;
 
