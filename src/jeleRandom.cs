@@ -191,7 +191,7 @@ public class jeleRandom : MonoBehaviour {
         if (menu) {
             // The record is read straight from PlayerPrefs each time so the label shows the saved
             // value. If nothing has been saved yet, GetInt returns 0.
-            int h = PlayerPrefs.GetInt ("score");
+            int record = PlayerPrefs.GetInt ("score");
             // Resets the spawn interval that clicks shortened during the last round, so each round
             // starts at 0.8 seconds.
             pxplus = 0.8f;
@@ -201,7 +201,7 @@ public class jeleRandom : MonoBehaviour {
                 
                 Application.Quit ();
             }
-            GUI.Label (new Rect (0, 0, 400, 200), " Ваш рекорд : " + h, myGUIStyle2);
+            GUI.Label (new Rect (0, 0, 400, 200), " Ваш рекорд : " + record, myGUIStyle2);
             // Keeps every target hidden while the main menu is up, so no leftover target can be
             // clicked behind it.
             name1.active = false; name2.active = false; name3.active = false; name4.active = false; name5.active = false; name6.active = false; name7.active = false; name8.active = false; name9.active = false; name10.active = false; name11.active = false; name12.active = false; name13.active = false; name14.active = false; name15.active = false; name16.active = false; name17.active = false; name18.active = false; name19.active = false; name20.active = false; name21.active = false; name22.active = false; name23.active = false; name24.active = false; name25.active = false; name26.active = false; name27.active = false; name28.active = false; 
